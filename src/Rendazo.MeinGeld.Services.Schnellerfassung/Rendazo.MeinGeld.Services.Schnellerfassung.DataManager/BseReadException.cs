@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
+{
+	[Serializable]
+	public class BseReadException : BseException
+	{
+		public BseReadException()
+		{
+		}
+
+		public BseReadException(string message) : base(message)
+		{
+		}
+
+		public BseReadException(Exception exception) : base("Beim Einlesen der lokalen BSE-Datei ist ein Fehler aufgetreten. . Sollte der Fehler wiederholt auftreten, wenden Sie sich bitte an den Support.", exception)
+		{
+		}
+
+		public BseReadException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+
+		protected BseReadException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using Rendazo.MeinGeld.Services.Schnellerfassung.Interfaces.XmlWrapper.BseDaten;
+
+namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.Data
+{
+    public class QuittungInfo : IBseXmlQuittungInfo
+    {
+
+        #region IBseXmlQuittung Members
+
+        public string   Nummer
+        {
+            get;
+            set;
+        }
+
+        public string   Steuernr
+        {
+            get;
+            set;
+        }
+
+        public int SelectedKontoID
+        {
+            get;
+            set;
+        }
+
+        public int SelectedKategorieID
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}
