@@ -1,0 +1,9 @@
+using System;
+
+namespace Rendazo.MeinGeld.Services.Schnellerfassung.Interfaces.XmlWrapper.BseDaten
+{
+    public interface IBseXmlMerkzettel
+    {
+        String Notiz { get; set; }
+    }
+}
