@@ -103,9 +103,9 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 			{
 				bseXmlStammdatenBase.Fahrzeuge.Add(item4);
 			}
-			foreach (BseXmlKraftstoff item5 in bseXmlListReaderWriter.ReadXml<BseXmlKraftstoff>(xmlDoc, "Kraftstoff"))
+			foreach (XmlNode item5 in xmlDoc.SelectNodes("Schnellerfassung/Kraftstoffe/Kraftstoff"))
 			{
-				bseXmlStammdatenBase.Kraftstoffe.Add(item5);
+				bseXmlStammdatenBase.Kraftstoffe.Add(new BseXmlKraftstoff { ID = Convert.ToInt32(item5.Attributes["ID"].Value, CultureInfo.InvariantCulture), Description = item5.InnerText });
 			}
 			foreach (BseXmlVerbraucher item6 in bseXmlListReaderWriter.ReadXml<BseXmlVerbraucher>(xmlDoc, "Verbraucher"))
 			{
