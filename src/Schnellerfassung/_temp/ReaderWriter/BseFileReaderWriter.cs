@@ -383,7 +383,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
             datensatz.Add(new XElement("Steuernr", bseXmlQuittung.Steuernr));
             datensatz.Add(new XElement("Nettobetrag", _conversionHelper.GetDecimalString(bseXmlQuittung.Nettobetrag)));
             datensatz.Add(new XElement("MwstBetrag", _conversionHelper.GetDecimalString(bseXmlQuittung.MwstBetrag)));
-            datensatz.Add(new XElement("MwstValue", bseXmlQuittung.MwstValue));
+            datensatz.Add(new XElement("MwstValue", _conversionHelper.GetDecimalString(bseXmlQuittung.MwstValue)));
             datensatz.Add(new XElement("Gesamtbetrag", _conversionHelper.GetDecimalString(bseXmlQuittung.Gesamtbetrag)));
             datensatz.Add(new XElement("Von", bseXmlQuittung.Von));
             datensatz.Add(new XElement("Fuer", bseXmlQuittung.Fuer));
