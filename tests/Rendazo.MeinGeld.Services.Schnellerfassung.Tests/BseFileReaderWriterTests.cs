@@ -70,6 +70,19 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.Tests
         }
 
         [Fact]
+        public void WriteBseFile_FileLocked_KeepsTheEntries()
+        {
+            ImportData importData = new ImportData();
+            importData.Add(new BseXmlMerkzettel { Notiz = "Test" });
+
+            using (new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.ThrowsAny<IOException>(() => _readerWriter.WriteBseFile(_fileName, importData));
+            }
+            Assert.True(importData.AnyDataExists());
+        }
+
+        [Fact]
         public void WriteBseFile_LeavesForeignFileAndOptionalTankquittungElementsOut()
         {
             ImportData importData = new ImportData();

@@ -180,9 +180,9 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
             WriteVerbraeuche(importData.Verbraeuche, root);
             WriteQuittungen(importData.Quittungen, root);
 
-            importData.Clear();
-
             document.Save(fileName);
+
+            importData.Clear();
         }
 
         private void WriteBelege(IEnumerable<IBseXmlBelege> belege, XElement root)
