@@ -70,9 +70,15 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.Tests
                 Assert.Equivalent(stammdaten.Empfaenger, read.Empfaenger, strict: true);
                 Assert.Equivalent(stammdaten.Verbraucher, read.Verbraucher, strict: true);
                 Assert.Equivalent(stammdaten.QuittungInfos, read.QuittungInfos, strict: true);
+
+                CultureInfo.CurrentCulture = new CultureInfo("en-US");
+                read = _readerWriter.ReadXml(fileName);
+                Assert.Equivalent(stammdaten.Fahrzeuge, read.Fahrzeuge, strict: true);
+                Assert.Equivalent(stammdaten.Kategorien, read.Kategorien, strict: true);
             }
             finally
             {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
                 File.Delete(fileName);
             }
         }

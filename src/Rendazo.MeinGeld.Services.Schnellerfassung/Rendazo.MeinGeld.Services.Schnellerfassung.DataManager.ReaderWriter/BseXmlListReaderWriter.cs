@@ -11,6 +11,8 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 	{
 		private ConversionHelper _conversionHelper = new ConversionHelper();
 
+		private readonly CultureInfo _usedCulture = new CultureInfo("de-DE");
+
 		public void WriteXml<T>(XmlTextWriter writer, IEnumerable<T> data, string name)
 		{
 			WriteXml(writer, data, name, "", "");
@@ -87,11 +89,11 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 						case 6:
 							if (propertyInfo.PropertyType == typeof(decimal))
 							{
-								propertyInfo.SetValue(instance, Convert.ToDecimal(text, CultureInfo.CurrentCulture));
+								propertyInfo.SetValue(instance, Convert.ToDecimal(text, _usedCulture));
 							}
 							break;
 						case 11:
-							if (propertyInfo.PropertyType == typeof(DateTime) && DateTime.TryParse(text, out var result))
+							if (propertyInfo.PropertyType == typeof(DateTime) && DateTime.TryParse(text, _usedCulture, DateTimeStyles.None, out var result))
 							{
 								propertyInfo.SetValue(instance, result);
 							}
