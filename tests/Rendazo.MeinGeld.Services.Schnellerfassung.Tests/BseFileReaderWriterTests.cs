@@ -58,6 +58,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.Tests
             Assert.Equivalent(merkzettel, read.Merkzettel.Single(), strict: true);
             Assert.Equivalent(verbrauch, read.Verbraeuche.Single(), strict: true);
             Assert.Equivalent(quittung, read.Quittungen.Single(), strict: true);
+            Assert.Equal("02.03.2026", (string)XDocument.Load(_fileName).Root.Element("Quittungen").Element("Datensatz").Element("SelectedDate"));
         }
 
         [Fact]

@@ -389,7 +389,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
             datensatz.Add(new XElement("Fuer", bseXmlQuittung.Fuer));
             datensatz.Add(new XElement("SelectedEmpfaengerAdresse", bseXmlQuittung.SelectedEmpfaengerAdresse));
             datensatz.Add(new XElement("SelectedEmpfaengerAdresseID", bseXmlQuittung.SelectedEmpfaengerAdresseID));
-            datensatz.Add(new XElement("SelectedDate", bseXmlQuittung.SelectedDate));
+            datensatz.Add(new XElement("SelectedDate", _conversionHelper.GetDateString(bseXmlQuittung.SelectedDate)));
             datensatz.Add(new XElement("IsBuchungErzeugenChecked", bseXmlQuittung.IsBuchungErzeugenChecked));
             datensatz.Add(new XElement("SelectedKontoID", bseXmlQuittung.SelectedKontoID));
             datensatz.Add(new XElement("SelectedKategorieID", bseXmlQuittung.SelectedKategorieID));
