@@ -49,7 +49,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
         public const string Verwendung        = "Verwendung";
 
         public const string DateFormat        = "dd.MM.yyyy";
-        public const string DateTimeFormat    = "dd.MM.yyyy hh:mm:ss";
+        public const string DateTimeFormat    = "dd.MM.yyyy HH:mm:ss";
         public const string MinusOne          = "-1";
         public const string TrueString        = "true";
 

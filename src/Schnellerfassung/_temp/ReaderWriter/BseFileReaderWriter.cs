@@ -107,7 +107,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
                                                    {
                                                        Fahrzeug = (string?)tankquittung.Element("Fahrzeug") ?? string.Empty,
                                                        FahrzeugID = _conversionHelper.GetInt((string)tankquittung.Element("FahrzeugID")),
-                                                       Datum = _conversionHelper.GetDate((string)tankquittung.Element("Datum"), "dd.MM.yyyy hh:mm:ss"),
+                                                       Datum = _conversionHelper.GetDate((string)tankquittung.Element("Datum"), "dd.MM.yyyy HH:mm:ss"),
                                                        KilometerGesamt = _conversionHelper.GetDecimal((string)tankquittung.Element("KilometerGesamt")),
                                                        Tageskilometer = _conversionHelper.GetDecimal((string)tankquittung.Element("Tageskilometer")),
                                                        GesamtPreis = _conversionHelper.GetDecimal((string)tankquittung.Element("GesamtPreis")),
