@@ -71,6 +71,18 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.Tests
         }
 
         [Fact]
+        public void WriteBseFile_OtherCulture_WritesTheDateInGerman()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("fi-FI");
+            ImportData importData = new ImportData();
+            importData.Add(new BseXmlTankquittung { Fahrzeug = "Golf", Datum = new DateTime(2026, 3, 15, 14, 30, 0) });
+
+            _readerWriter.WriteBseFile(_fileName, importData);
+
+            Assert.Equal(new DateTime(2026, 3, 15, 14, 30, 0), _readerWriter.ReadBseFile(_fileName).Tankquittungen.Single().Datum);
+        }
+
+        [Fact]
         public void WriteBseFile_FileLocked_KeepsTheEntries()
         {
             ImportData importData = new ImportData();

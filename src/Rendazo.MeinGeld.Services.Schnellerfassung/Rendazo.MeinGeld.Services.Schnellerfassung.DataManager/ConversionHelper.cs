@@ -51,7 +51,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 
 		public string GetDateString(DateTime datum)
 		{
-			return datum.ToString("dd.MM.yyyy", CultureInfo.CurrentCulture);
+			return datum.ToString("dd.MM.yyyy", _usedCulture);
 		}
 
 		public string GetDateStringWithHours(DateTime datum)
@@ -60,7 +60,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 			{
 				return GetDateString(datum);
 			}
-			return datum.ToString("dd.MM.yyyy HH:mm", CultureInfo.CurrentCulture);
+			return datum.ToString("dd.MM.yyyy HH:mm", _usedCulture);
 		}
 
 		public string GetIntByBool(bool value)
