@@ -78,7 +78,6 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.Tests
             }
             finally
             {
-                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
                 File.Delete(fileName);
             }
         }
