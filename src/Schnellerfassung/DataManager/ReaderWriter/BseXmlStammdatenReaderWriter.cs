@@ -26,22 +26,20 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 					Formatting = Formatting.Indented
 				};
 				xmlTextWriter.WriteStartDocument();
-				xmlTextWriter.WriteStartElement("Schnellerfassung");
-				xmlTextWriter.WriteStartElement("Version");
-				xmlTextWriter.WriteAttributeString("value", "4".ToString(CultureInfo.InvariantCulture));
+				xmlTextWriter.WriteStartElement(BseXmlWriterTags.Schnellerfassung);
+				xmlTextWriter.WriteStartElement(BseXmlWriterTags.Version);
+				xmlTextWriter.WriteAttributeString("value", Version);
 				xmlTextWriter.WriteEndElement();
-				xmlTextWriter.WriteElementString("InvertSplitAmount", "false");
+				xmlTextWriter.WriteElementString(BseXmlWriterTags.InvertSplitAmount, BseXmlWriterTags.False);
 				WriteKraftStoffe(xmlTextWriter, stammdatenBase);
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Fahrzeuge, "Fahrzeuge");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Konten, "Konten");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Kategorien, "Kategorien", "AlphabetischSortieren", "-1");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.ZahlungsArten, "ZahlungsArten");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Empfaenger, "Empfänger");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.DokumentArten, "DokumentArt");
-				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Verbraucher, "Verbraucher");
-				List<IBseXmlQuittungInfo> list = new List<IBseXmlQuittungInfo>();
-				list.Add(stammdatenBase.QuittungInfos);
-				_listReaderWriter.WriteXml(xmlTextWriter, list, "QuittungInfo");
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Fahrzeuge, BseXmlWriterTags.Fahrzeuge);
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Konten, BseXmlWriterTags.Konten);
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Kategorien, BseXmlWriterTags.Kategorien, BseXmlWriterTags.AlphabetischSortieren, "-1");
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.ZahlungsArten, BseXmlWriterTags.ZahlungsArten);
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Empfaenger, BseXmlWriterTags.Empfaenger);
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.DokumentArten, BseXmlWriterTags.DokumentArt);
+				_listReaderWriter.WriteXml(xmlTextWriter, stammdatenBase.Verbraucher, BseXmlWriterTags.Verbraucher);
+				_listReaderWriter.WriteXml(xmlTextWriter, new List<IBseXmlQuittungInfo> { stammdatenBase.QuittungInfos }, BseXmlWriterTags.QuittungInfo);
 				xmlTextWriter.WriteEndElement();
 				xmlTextWriter.Flush();
 				byte[] data = GetData(memoryStream);
@@ -61,11 +59,11 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 
 		private void WriteKraftStoffe(XmlTextWriter writer, BseXmlStammdatenBase stammdatenBase)
 		{
-			writer.WriteStartElement("Kraftstoffe");
+			writer.WriteStartElement(BseXmlWriterTags.Kraftstoffe);
 			foreach (IBseXmlKraftstoff kraftstoff in stammdatenBase.Kraftstoffe)
 			{
-				writer.WriteStartElement("Kraftstoff");
-				writer.WriteAttributeString("ID", kraftstoff.ID.ToString(CultureInfo.InvariantCulture));
+				writer.WriteStartElement(BseXmlWriterTags.Kraftstoff);
+				writer.WriteAttributeString(BseXmlWriterTags.Id, kraftstoff.ID.ToString(CultureInfo.InvariantCulture));
 				writer.WriteString(kraftstoff.Description);
 				writer.WriteEndElement();
 			}
@@ -74,7 +72,6 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 
 		public BseXmlStammdatenBase ReadXml(string filename)
 		{
-			BseXmlListReaderWriter bseXmlListReaderWriter = new BseXmlListReaderWriter();
 			BseXmlStammdatenBase bseXmlStammdatenBase = new BseXmlStammdatenBase();
 			if (!File.Exists(filename))
 			{
@@ -87,33 +84,33 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 			{
 				bseXmlStammdatenBase.InvertSplitAmount = bool.Parse(xmlNode.FirstChild.Value);
 			}
-			foreach (BseXmlKategorie item in bseXmlListReaderWriter.ReadXml<BseXmlKategorie>(xmlDoc, "Kategorien"))
+			foreach (BseXmlKategorie kategorie in _listReaderWriter.ReadXml<BseXmlKategorie>(xmlDoc, BseXmlWriterTags.Kategorien))
 			{
-				bseXmlStammdatenBase.Kategorien.Add(item);
+				bseXmlStammdatenBase.Kategorien.Add(kategorie);
 			}
-			foreach (BseXmlEmpfaenger item2 in bseXmlListReaderWriter.ReadXml<BseXmlEmpfaenger>(xmlDoc, "Empfänger"))
+			foreach (BseXmlEmpfaenger empfaenger in _listReaderWriter.ReadXml<BseXmlEmpfaenger>(xmlDoc, BseXmlWriterTags.Empfaenger))
 			{
-				bseXmlStammdatenBase.Empfaenger.Add(item2);
+				bseXmlStammdatenBase.Empfaenger.Add(empfaenger);
 			}
-			foreach (BseXmlKonto item3 in bseXmlListReaderWriter.ReadXml<BseXmlKonto>(xmlDoc, "Konten"))
+			foreach (BseXmlKonto konto in _listReaderWriter.ReadXml<BseXmlKonto>(xmlDoc, BseXmlWriterTags.Konten))
 			{
-				bseXmlStammdatenBase.Konten.Add(item3);
+				bseXmlStammdatenBase.Konten.Add(konto);
 			}
-			foreach (BseXmlFahrzeug item4 in bseXmlListReaderWriter.ReadXml<BseXmlFahrzeug>(xmlDoc, "Fahrzeuge"))
+			foreach (BseXmlFahrzeug fahrzeug in _listReaderWriter.ReadXml<BseXmlFahrzeug>(xmlDoc, BseXmlWriterTags.Fahrzeuge))
 			{
-				bseXmlStammdatenBase.Fahrzeuge.Add(item4);
+				bseXmlStammdatenBase.Fahrzeuge.Add(fahrzeug);
 			}
-			foreach (XmlNode item5 in xmlDoc.SelectNodes("Schnellerfassung/Kraftstoffe/Kraftstoff"))
+			foreach (XmlNode kraftstoff in xmlDoc.SelectNodes("Schnellerfassung/Kraftstoffe/Kraftstoff"))
 			{
-				bseXmlStammdatenBase.Kraftstoffe.Add(new BseXmlKraftstoff { ID = Convert.ToInt32(item5.Attributes["ID"].Value, CultureInfo.InvariantCulture), Description = item5.InnerText });
+				bseXmlStammdatenBase.Kraftstoffe.Add(new BseXmlKraftstoff { ID = Convert.ToInt32(kraftstoff.Attributes[BseXmlWriterTags.Id].Value, CultureInfo.InvariantCulture), Description = kraftstoff.InnerText });
 			}
-			foreach (BseXmlVerbraucher item6 in bseXmlListReaderWriter.ReadXml<BseXmlVerbraucher>(xmlDoc, "Verbraucher"))
+			foreach (BseXmlVerbraucher verbraucher in _listReaderWriter.ReadXml<BseXmlVerbraucher>(xmlDoc, BseXmlWriterTags.Verbraucher))
 			{
-				bseXmlStammdatenBase.Verbraucher.Add(item6);
+				bseXmlStammdatenBase.Verbraucher.Add(verbraucher);
 			}
-			foreach (QuittungInfo item7 in bseXmlListReaderWriter.ReadXml<QuittungInfo>(xmlDoc, "QuittungInfo"))
+			foreach (QuittungInfo quittungInfo in _listReaderWriter.ReadXml<QuittungInfo>(xmlDoc, BseXmlWriterTags.QuittungInfo))
 			{
-				bseXmlStammdatenBase.QuittungInfos = item7;
+				bseXmlStammdatenBase.QuittungInfos = quittungInfo;
 			}
 			return bseXmlStammdatenBase;
 		}
