@@ -37,15 +37,14 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 
 		public IEnumerable<T> ReadXml<T>(XmlDocument xmlDoc, string name)
 		{
-			XmlNode xmlNode = xmlDoc.SelectSingleNode($"{"Schnellerfassung"}/{name}");
+			XmlNode xmlNode = xmlDoc.SelectSingleNode($"{BseXmlWriterTags.Schnellerfassung}/{name}");
 			if (xmlNode != null)
 			{
 				PropertyInfo[] properties = typeof(T).GetProperties();
 				foreach (XmlNode childNode in xmlNode.ChildNodes)
 				{
 					T item = Activator.CreateInstance<T>();
-					PropertyInfo[] array = properties;
-					foreach (PropertyInfo propertyInfo in array)
+					foreach (PropertyInfo propertyInfo in properties)
 					{
 						SetValue(childNode, propertyInfo, item);
 					}
@@ -58,17 +57,13 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 		{
 			try
 			{
-				if (!(propertyInfo == null))
+				if (propertyInfo != null)
 				{
 					XmlNode xmlNode = childNode.SelectSingleNode(propertyInfo.Name);
 					if (xmlNode != null && xmlNode.FirstChild != null)
 					{
 						int dataType = GetDataType(xmlNode);
-						string value = xmlNode.FirstChild.Value;
-						if (!(_conversionHelper.HtmlDecode(value) is string text))
-						{
-							return;
-						}
+						string text = _conversionHelper.HtmlDecode(xmlNode.FirstChild.Value);
 						switch (dataType)
 						{
 						case 1:

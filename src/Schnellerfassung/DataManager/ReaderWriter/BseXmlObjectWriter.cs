@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 
 namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
@@ -14,7 +15,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 		{
 			CultureInfo cultureInfo = new CultureInfo("de-DE");
 			Type type = item.GetType();
-			foreach (System.Reflection.PropertyInfo property in type.GetProperties())
+			foreach (PropertyInfo property in type.GetProperties())
 			{
 				string outputFormat = GetOutputFormat(property.GetCustomAttributes(inherit: false));
 				writer.WriteStartElement(property.Name);
@@ -29,7 +30,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 		private static string GetOutputFormat(IEnumerable<object> attributes)
 		{
 			string text = "{0}";
-			if (attributes.FirstOrDefault((object a) => a.GetType() == typeof(BseOutputFormatAttribute)) is BseOutputFormatAttribute bseOutputFormatAttribute)
+			if (attributes.FirstOrDefault(a => a.GetType() == typeof(BseOutputFormatAttribute)) is BseOutputFormatAttribute bseOutputFormatAttribute)
 			{
 				text = string.Format(CultureInfo.InvariantCulture, "{{0:{0}}}", bseOutputFormatAttribute.Format);
 			}
