@@ -12,23 +12,23 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 
 		public static string GetTransferFilePathWithName(string defaultDir)
 		{
-			string text = string.Empty;
+			string fileName = string.Empty;
 			Registry registry = new Registry();
-			if (!string.IsNullOrEmpty(registry.GetKeyValue("Software\\Rendazo Data Service GmbH\\Schnellerfassung", "DBID")))
+			if (!string.IsNullOrEmpty(registry.GetKeyValue(RegPath, DBID)))
 			{
-				text = registry.GetKeyValue("Software\\Rendazo Data Service GmbH\\Schnellerfassung", "Transferdatei");
+				fileName = registry.GetKeyValue(RegPath, RegValueFileName);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(fileName))
 			{
-				text = defaultDir + "\\Schnellerfassung.bse";
+				fileName = defaultDir + "\\Schnellerfassung.bse";
 			}
-			return text;
+			return fileName;
 		}
 
 		public static bool IsBseActive()
 		{
 			Registry registry = new Registry();
-			string keyValue = registry.GetKeyValue("Software\\Rendazo Data Service GmbH\\Schnellerfassung", "DBID");
+			string keyValue = registry.GetKeyValue(RegPath, DBID);
 			return !string.IsNullOrEmpty(keyValue);
 		}
 	}
