@@ -14,7 +14,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 		{
 		}
 
-		public BseReadException(Exception exception) : base("Beim Einlesen der lokalen BSE-Datei ist ein Fehler aufgetreten. . Sollte der Fehler wiederholt auftreten, wenden Sie sich bitte an den Support.", exception)
+		public BseReadException(Exception exception) : base(ReadExceptionMessage, exception)
 		{
 		}
 

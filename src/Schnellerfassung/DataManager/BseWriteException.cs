@@ -14,7 +14,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 		{
 		}
 
-		public BseWriteException(Exception exception) : base("Beim Schreiben der Stammdaten für die lokale Belegschnellerfassung ist ein Fehler aufgetreten. Sollte der Fehler wiederholt auftreten, wenden Sie sich bitte an den Support.", exception)
+		public BseWriteException(Exception exception) : base(WriteExceptionMessage, exception)
 		{
 		}
 

@@ -14,7 +14,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 		{
 		}
 
-		public BseWriteToDbException(Exception exception) : base("Die Belege aus der lokelen Schnellerfassung konnten nicht übernommen werden. Sollte der Fehler wiederholt auftreten, wenden Sie sich bitte an den Support.", exception)
+		public BseWriteToDbException(Exception exception) : base(WriteToDbExceptionMessage, exception)
 		{
 		}
 
