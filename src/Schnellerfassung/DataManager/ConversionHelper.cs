@@ -11,7 +11,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 
 		public bool GetBool(string s, IEnumerable<string> trueValues)
 		{
-			return !string.IsNullOrEmpty(s) && trueValues != null && trueValues.Any((string p) => string.Compare(p, s, StringComparison.OrdinalIgnoreCase) == 0);
+			return !string.IsNullOrEmpty(s) && trueValues != null && trueValues.Any(p => string.Compare(p, s, StringComparison.OrdinalIgnoreCase) == 0);
 		}
 
 		public DateTime GetDate(string s, string format)
@@ -44,9 +44,9 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager
 			return decimal.Zero;
 		}
 
-		public string GetDecimalString(decimal b)
+		public string GetDecimalString(decimal value)
 		{
-			return b.ToString(_usedCulture);
+			return value.ToString(_usedCulture);
 		}
 
 		public string GetDateString(DateTime datum)

@@ -29,12 +29,12 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 
 		private static string GetOutputFormat(IEnumerable<object> attributes)
 		{
-			string text = "{0}";
+			string outputFormat = "{0}";
 			if (attributes.FirstOrDefault(a => a.GetType() == typeof(BseOutputFormatAttribute)) is BseOutputFormatAttribute bseOutputFormatAttribute)
 			{
-				text = string.Format(CultureInfo.InvariantCulture, "{{0:{0}}}", bseOutputFormatAttribute.Format);
+				outputFormat = string.Format(CultureInfo.InvariantCulture, "{{0:{0}}}", bseOutputFormatAttribute.Format);
 			}
-			return text;
+			return outputFormat;
 		}
 	}
 }

@@ -52,9 +52,9 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
 		{
 			byte[] buffer = stream.GetBuffer();
 			long length = stream.Length;
-			byte[] array = new byte[length];
-			Array.Copy(buffer, array, length);
-			return array;
+			byte[] data = new byte[length];
+			Array.Copy(buffer, data, length);
+			return data;
 		}
 
 		private void WriteKraftStoffe(XmlTextWriter writer, BseXmlStammdatenBase stammdatenBase)
