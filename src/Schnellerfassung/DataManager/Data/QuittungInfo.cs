@@ -5,7 +5,7 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.Data
     public class QuittungInfo : IBseXmlQuittungInfo
     {
 
-        #region IBseXmlQuittung Members
+        #region IBseXmlQuittungInfo Members
 
         public string   Nummer
         {

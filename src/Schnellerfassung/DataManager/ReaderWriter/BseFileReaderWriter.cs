@@ -260,16 +260,16 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
             }
         }
 
-        private void WriteQuittungen(IEnumerable<IBseXmlQuittung> quittung, XElement root)
+        private void WriteQuittungen(IEnumerable<IBseXmlQuittung> quittungen, XElement root)
         {
-            if (!quittung.Any())
+            if (!quittungen.Any())
             {
                 return;
             }
 
             XElement element = GetNode(root, "Quittungen");
 
-            foreach (IBseXmlQuittung bseXmlQuittung in quittung)
+            foreach (IBseXmlQuittung bseXmlQuittung in quittungen)
             {
                 Add(bseXmlQuittung, element);
             }
@@ -360,18 +360,18 @@ namespace Rendazo.MeinGeld.Services.Schnellerfassung.DataManager.ReaderWriter
             datensatz.Add(new XElement("Notiz", bseMerkzettel.Notiz));
         }
 
-        private void Add(IBseXmlVerbrauch bseXmlverbrauch, XElement element)
+        private void Add(IBseXmlVerbrauch bseXmlVerbrauch, XElement element)
         {
             XElement datensatz = new XElement("Datensatz");
             element.Add(datensatz);
 
-            datensatz.Add(new XElement("ZaehlerId", bseXmlverbrauch.ZaehlerId));
-            datensatz.Add(new XElement("Datum", _conversionHelper.GetDateString(bseXmlverbrauch.Datum)));
-            datensatz.Add(new XElement("ZaehlerAnzeige", _conversionHelper.GetDecimalString(bseXmlverbrauch.ZaehlerAnzeige)));
-            datensatz.Add(new XElement("Versorgerablese", _conversionHelper.GetIntByBool(bseXmlverbrauch.Versorgerablese)));
-            datensatz.Add(new XElement("Notiz", bseXmlverbrauch.Notiz));
-            datensatz.Add(new XElement("Verbrauch", _conversionHelper.GetDecimalString(bseXmlverbrauch.Verbrauch)));
-            datensatz.Add(new XElement("ZaehlerOffsetChanged", _conversionHelper.GetIntByBool(bseXmlverbrauch.ZaehlerOffsetChanged)));
+            datensatz.Add(new XElement("ZaehlerId", bseXmlVerbrauch.ZaehlerId));
+            datensatz.Add(new XElement("Datum", _conversionHelper.GetDateString(bseXmlVerbrauch.Datum)));
+            datensatz.Add(new XElement("ZaehlerAnzeige", _conversionHelper.GetDecimalString(bseXmlVerbrauch.ZaehlerAnzeige)));
+            datensatz.Add(new XElement("Versorgerablese", _conversionHelper.GetIntByBool(bseXmlVerbrauch.Versorgerablese)));
+            datensatz.Add(new XElement("Notiz", bseXmlVerbrauch.Notiz));
+            datensatz.Add(new XElement("Verbrauch", _conversionHelper.GetDecimalString(bseXmlVerbrauch.Verbrauch)));
+            datensatz.Add(new XElement("ZaehlerOffsetChanged", _conversionHelper.GetIntByBool(bseXmlVerbrauch.ZaehlerOffsetChanged)));
         }
 
         private void Add(IBseXmlQuittung bseXmlQuittung, XElement element)
